@@ -1,0 +1,77 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// The engine stand-in is shared state: one test at a time, each from a new start.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class GameTests
+{
+    public GameTests()
+    {
+        Player.Reset();
+    }
+
+    private static SDK_Manager StartManager()
+    {
+        return new GameObject("SDK_Manager").AddComponent<SDK_Manager>();
+    }
+
+    [Fact]
+    public void SceneLoadKeepsOneManagerAsInstance()
+    {
+        StartManager();
+        Player.Frame(0.25f);
+        SceneManager.LoadScene("Game");
+        var next = StartManager();
+
+        Assert.Equal(new[] { next }, Object.FindObjectsOfType<SDK_Manager>());
+        Assert.Same(next, SDK_Manager.instance);
+    }
+
+    [Fact]
+    public void AdBackFlagAndLoginCallsReachTheActivity()
+    {
+        var manager = StartManager();
+        manager.ShowBanner();
+        manager.ShowInsert();
+        manager.ShowNative();
+        manager.ShowNativeHall();
+        manager.CloseBanner();
+        manager.OnPressBack();
+        manager.GetModuleFlag();
+        manager.Login();
+
+        Assert.Equal(new[]
+        {
+            "currentActivity.showBannerStatic()", "currentActivity.showInsertStatic()",
+            "currentActivity.showNativeStatic()", "currentActivity.showNativeHallStatic()",
+            "currentActivity.closeBannerStatic()", "currentActivity.onPressBack()",
+            "currentActivity.getModuleFlag()", "currentActivity.login()",
+        }, AndroidJavaObject.calls);
+    }
+
+    [Fact]
+    public void SplashHidesAfterFirstFrameAndHalfASecond()
+    {
+        new GameObject("HideSlaphForAndroid").AddComponent<HideSlaphForAndroid>();
+        for (int frame = 0; frame < 3; frame++)
+        {
+            Player.Frame(0.25f);
+        }
+        Assert.Empty(AndroidJavaObject.calls);
+
+        Player.Frame(0.25f);
+        Assert.Equal(new[] { "currentActivity.HideSplash()" }, AndroidJavaObject.calls);
+        Assert.Empty(Object.FindObjectsOfType<HideSlaphForAndroid>());
+    }
+
+    [Fact]
+    public void CleanDataWipesPrefsOnWaking()
+    {
+        PlayerPrefs.SetString("level", "3");
+        new GameObject("CleanData").AddComponent<CleanData>();
+
+        Assert.False(PlayerPrefs.HasKey("level"));
+    }
+}
