@@ -104,16 +104,16 @@ public class SDK_Manager : MonoBehaviour
     /// <summary>
     /// 发送自定义事件
     /// </summary>
-    public void SendEvent()
+    public void SendEvent(string eventMsg)
     {
-
+        sdk.sendEvent(eventMsg);
     }
     /// <summary>
     /// 支付
     /// </summary>
-    public void PayPlatform()
+    public void PayPlatform(string orderID, string pName, string param, int money, int flag)
     {
-
+        sdk.payPlatform(orderID, pName, param, money, flag);
     }
     /// <summary>
     /// 登录

@@ -83,15 +83,13 @@ public class SdkForAndroid : SdkBase
     public override void sendEvent(string eventMsg)
     {
         Debug.Log("norroro SdkForAndroid sendEvent()");
-        // eventMsg is not passed on; the Java method is called with no arguments.
-        Call("sendEvent");
+        Call("sendEvent", eventMsg);
     }
 
     public override void payPlatform(string orderID, string pName, string param, int money, int flag)
     {
 		Debug.Log("norroro SdkForAndroid payPlatform()");
-    	// None of the payment parameters reach the Java side.
-    	Call("payPlatform");
+    	Call("payPlatform", orderID, pName, param, money, flag);
     }
 
     public override void login()

@@ -52,6 +52,19 @@ public class GameTests
     }
 
     [Fact]
+    public void EventAndPaymentReachTheActivityWithTheirArguments()
+    {
+        var manager = StartManager();
+        manager.SendEvent("level_2_clear");
+        manager.PayPlatform("order-7", "gems", "bundle", 600, 1);
+
+        Assert.Equal(new[]
+        {
+            "currentActivity.sendEvent(level_2_clear)", "currentActivity.payPlatform(order-7, gems, bundle, 600, 1)",
+        }, AndroidJavaObject.calls);
+    }
+
+    [Fact]
     public void SplashHidesAfterFirstFrameAndHalfASecond()
     {
         new GameObject("HideSlaphForAndroid").AddComponent<HideSlaphForAndroid>();
