@@ -37,9 +37,7 @@ public class SDK_Manager : MonoBehaviour
             }
         }
         _instance = this;
-        // Always the Android bridge, so on other platforms every call below reaches a JNI class
-        // lookup in its constructor.
-        sdk = new SdkForAndroid();
+        sdk = Application.platform.Equals(RuntimePlatform.Android) ? new SdkForAndroid() : new SdkBase();
         // Runs a busy loop of up to 100000 iterations during Awake, delaying startup by a random
         // amount.
         ConfuseCode();

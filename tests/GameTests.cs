@@ -65,6 +65,23 @@ public class GameTests
     }
 
     [Fact]
+    public void OffAndroidCallsOnlyLogAndTheSplashStillGoes()
+    {
+        Application.platform = RuntimePlatform.LinuxEditor;
+        var manager = StartManager();
+        new GameObject("HideSlaphForAndroid").AddComponent<HideSlaphForAndroid>();
+        manager.ShowBanner();
+        manager.Login();
+        for (int frame = 0; frame < 4; frame++)
+        {
+            Player.Frame(0.25f);
+        }
+
+        Assert.Empty(AndroidJavaObject.calls);
+        Assert.Empty(Object.FindObjectsOfType<HideSlaphForAndroid>());
+    }
+
+    [Fact]
     public void SplashHidesAfterFirstFrameAndHalfASecond()
     {
         new GameObject("HideSlaphForAndroid").AddComponent<HideSlaphForAndroid>();
