@@ -127,8 +127,8 @@ public class SDK_Manager : MonoBehaviour
     /// </summary>
     public void IsShowADButton(string isOrNot = "1")
     {
-        // Only logs the flag; nothing is shown or hidden here.
         Debug.Log("norroro isOrNot == "+ isOrNot);   
+        KeyWord.instance.isShowOrNot = isOrNot;
     }
 
 

@@ -82,6 +82,14 @@ public class GameTests
     }
 
     [Fact]
+    public void VideoButtonFlagIsKept()
+    {
+        StartManager().IsShowADButton("0");
+
+        Assert.Equal("0", KeyWord.instance.isShowOrNot);
+    }
+
+    [Fact]
     public void SplashHidesAfterFirstFrameAndHalfASecond()
     {
         new GameObject("HideSlaphForAndroid").AddComponent<HideSlaphForAndroid>();
