@@ -163,9 +163,9 @@ public class SDK_Manager : MonoBehaviour
     public void ConfuseCode()
     {
         // Random.Range with ints excludes the upper bound, so a is 10 to 99999; sum is a*(a-1)/2,
-        // e.g. a=10 gives 45, and the largest a stays within int range.
+        // e.g. a=10 gives 45, and the largest a needs a long.
         int a = Random.Range(10, 100000);
-        int sum = 0;
+        long sum = 0;
         for (int i = 1; i < a; i++)
         {
             sum += i;
