@@ -19,8 +19,8 @@ public class SDK_Manager : MonoBehaviour
     private SdkBase sdk;
 
     /// <summary>
-    /// Keeps the first instance FindObjectsOfType returns and destroys the rest, then takes
-    /// _instance itself, so callers should not hold an older reference across scene loads.
+    /// Keeps the first instance FindObjectsOfType returns and destroys the rest, then makes the
+    /// kept one _instance, so callers should not hold an older reference across scene loads.
     /// </summary>
     private void Awake()
     {
@@ -36,7 +36,7 @@ public class SDK_Manager : MonoBehaviour
                 Destroy(objs[i].gameObject);
             }
         }
-        _instance = this;
+        _instance = objs[0];
         sdk = Application.platform.Equals(RuntimePlatform.Android) ? new SdkForAndroid() : new SdkBase();
         // Runs a busy loop of up to 100000 iterations during Awake, delaying startup by a random
         // amount.

@@ -20,13 +20,13 @@ public class GameTests
     [Fact]
     public void SceneLoadKeepsOneManagerAsInstance()
     {
-        StartManager();
+        var first = StartManager();
         Player.Frame(0.25f);
         SceneManager.LoadScene("Game");
-        var next = StartManager();
+        StartManager();
 
-        Assert.Equal(new[] { next }, Object.FindObjectsOfType<SDK_Manager>());
-        Assert.Same(next, SDK_Manager.instance);
+        Assert.Equal(new[] { first }, Object.FindObjectsOfType<SDK_Manager>());
+        Assert.Same(first, SDK_Manager.instance);
     }
 
     [Fact]

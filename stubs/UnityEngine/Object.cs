@@ -20,10 +20,10 @@ namespace UnityEngine
             scene.Remove((GameObject)obj);
         }
 
-        /// <summary>Live components, newest first.</summary>
+        /// <summary>Live components, oldest first.</summary>
         public static T[] FindObjectsOfType<T>() where T : Object
         {
-            return Enumerable.Reverse(scene).SelectMany(o => Enumerable.Reverse(o.components)).OfType<T>().ToArray();
+            return scene.SelectMany(o => o.components).OfType<T>().ToArray();
         }
     }
 
